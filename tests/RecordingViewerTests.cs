@@ -200,6 +200,29 @@ namespace PELDEBEX.Tests
         }
 
         [Fact]
+        public void LanguageChangeRelabelsTheTitlesAndLinesUpTheValues()
+        {
+            Load(media);
+            window.Activated += delegate { Console.Error.WriteLine("ACT"); }; window.Show();
+            try
+            {
+                LanguageService.ChangeLanguage("de");
+
+                Assert.Equal("Titel: Von: Bis: Dauer: Kommentar:", string.Join(" ", Text("lblCurrLengthTitle"), Text("lblFrom"), Text("lblRecordingFromTitle"), Text("lblDuration"), Text("lblComment")));
+                foreach (string[] pair in new[] { new[] { "lblCurrLengthTitle", "lblctrlRecordingViewerName" }, new[] { "lblFrom", "lblctrlRecordingViewerFrom" }, new[] { "lblRecordingFromTitle", "lblctrlRecordingViewerTo" }, new[] { "lblDuration", "lblctrlRecordingViewerDuration" } })
+                {
+                    Control title = Find<Control>(pair[0]);
+                    Assert.Equal(title.Left + title.ClientSize.Width + LanguageService.LabelSpace, Find<Control>(pair[1]).Left);
+                }
+            }
+            finally
+            {
+                LanguageService.ChangeLanguage("en");
+            }
+            Assert.Equal("Title:", Text("lblCurrLengthTitle"));
+        }
+
+        [Fact]
         public void TooFewArgumentsEndWithUsage()
         {
             Assert.Equal(1, Program.Main(new[] { media, "Front door", "2026-12-01 10:00" }));

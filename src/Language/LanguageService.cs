@@ -40,5 +40,15 @@ namespace PELDEBEX.Client.Language
         {
             return string.Format(GetString(key), args);
         }
+
+        /// <summary>
+        /// Switches to the language with this culture name, such as "de", and tells each listener.
+        /// </summary>
+        public static void ChangeLanguage(string language)
+        {
+            culture = CultureInfo.GetCultureInfo(language);
+            if (LanguageChanged != null)
+                LanguageChanged(null, language);
+        }
     }
 }
