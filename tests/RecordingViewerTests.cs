@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -62,23 +63,13 @@ namespace PELDEBEX.Tests
 
         private void Load(string path, params string[] comment)
         {
-            string[] args = { path, "Front door", "2026-12-01 10:00", "2026-12-01 11:02:05" };
-            window.PerformAction("Recording.Viewer.SupportedKeys.Load", this, Program.LoadArgs(comment.Length == 0 ? args : new[] { args[0], args[1], args[2], args[3], comment[0] }));
+            string[] args = new[] { path, "Front door", "2026-12-01 10:00", "2026-12-01 11:02:05" }.Concat(comment).ToArray();
+            window.PerformAction(ModuleActionList.Load, this, Program.LoadArgs(args));
         }
 
         private void Perform(string key, EventArgs e)
         {
             window.m_modViewer.PerformAction(key, this, e);
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 5000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
         }
 
         /// <summary>
@@ -132,7 +123,8 @@ namespace PELDEBEX.Tests
             Assert.Empty(events);
 
             window.Show();
-            Pump(() => activations == 1);
+            for (Stopwatch watch = Stopwatch.StartNew(); activations == 0 && watch.ElapsedMilliseconds < 5000; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
             Assert.Equal(new[] { ModuleActionList.MediaEnded + " " + media }, events);
 
             // A later activation, as when the window regains focus.
@@ -143,7 +135,7 @@ namespace PELDEBEX.Tests
         [Fact]
         public void LoadingRecordingShowsTheDownloadAndItsFailure()
         {
-            window.Activated += delegate { Console.Error.WriteLine("ACT"); }; window.Show();
+            window.Show();
             Perform(ModuleActionList.LoadingRecording, new LoadingRecordingEventArgs { CurrentSize = 3 << 20, TotalSize = 10 << 20 });
 
             ProgressBarControl progress = Find<ProgressBarControl>("pbarLoadingProgress");
@@ -203,7 +195,6 @@ namespace PELDEBEX.Tests
         public void LanguageChangeRelabelsTheTitlesAndLinesUpTheValues()
         {
             Load(media);
-            window.Activated += delegate { Console.Error.WriteLine("ACT"); }; window.Show();
             try
             {
                 LanguageService.ChangeLanguage("de");
