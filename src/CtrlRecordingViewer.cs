@@ -285,7 +285,7 @@ namespace PELDEBEX.Client.Recording
             // Only the transition into the playing state is reported to the host, together with
             // the current URL.
             if (e.newState == (int)WMPLib.WMPPlayState.wmppsPlaying)
-                RaiseSupportedEvent(ModuleActionList.MediaEnded, this, new MediaPlayingArgs(mediaPlayer.URL));
+                RaiseSupportedEvent(ModuleActionList.MediaPlaying, this, new MediaPlayingArgs(mediaPlayer.URL));
         }
         #endregion
 

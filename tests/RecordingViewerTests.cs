@@ -125,7 +125,7 @@ namespace PELDEBEX.Tests
             window.Show();
             for (Stopwatch watch = Stopwatch.StartNew(); activations == 0 && watch.ElapsedMilliseconds < 5000; System.Threading.Thread.Sleep(20))
                 Application.DoEvents();
-            Assert.Equal(new[] { ModuleActionList.MediaEnded + " " + media }, events);
+            Assert.Equal(new[] { "Recording.Viewer.EventKeys.MediaPlaying " + media }, events);
 
             // A later activation, as when the window regains focus.
             typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { EventArgs.Empty });

@@ -10,6 +10,6 @@ namespace PELDEBEX.Client.Framework
         public const string LoadingRecording = "Recording.Viewer.SupportedKeys.Loading";
         public const string LoadRecordingFailed = "Recording.Viewer.SupportedKeys.Reset";
         public const string CloseModule = "Recording.Viewer.SupportedKeys.Unload";
-        public const string MediaEnded = "Recording.Viewer.EventKeys.MediaPlaying";
+        public const string MediaPlaying = "Recording.Viewer.EventKeys.MediaPlaying";
     }
 }
