@@ -40,10 +40,10 @@ namespace PELDEBEX.Client.Recording.Viewer
 		{
 			this.SuspendLayout();
 
-			// The window takes the module's designer size so the player opens at its natural size
-			// rather than the form's default 284x262.
+			// The window's client area takes the module's designer size so the player opens at its
+			// natural size rather than the form's default 284x262.
 			this.m_modViewer = ModuleInfoCollection.InstanceOf()["Recording.Viewer.Modules.ctrlRecordingViewer"].CreateModule(this, false);
-			this.Size = ((Control)this.m_modViewer).Size;
+			this.ClientSize = ((Control)this.m_modViewer).Size;
             ((Control)this.m_modViewer).Dock = DockStyle.Fill;
 			this.Controls.Add((Control)this.m_modViewer);
 
