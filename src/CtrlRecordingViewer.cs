@@ -174,11 +174,12 @@ namespace PELDEBEX.Client.Recording
                 this.lblRecordingName.Visible = true;
 
                 // Maximum is set before EditValue so the new value is measured against this
-                // download's range rather than the previous one. Both sizes are cast to int for
-                // the progress bar.
-                pbarLoadingProgress.Properties.Maximum = (int)src.TotalSize;
+                // download's range rather than the previous one. Sizes past int.MaxValue are both
+                // divided by the same scale so they fit the progress bar's int range.
+                long scale = src.TotalSize / int.MaxValue + 1;
+                pbarLoadingProgress.Properties.Maximum = (int)(src.TotalSize / scale);
                 pbarLoadingProgress.Properties.Minimum = 0;
-                pbarLoadingProgress.EditValue = (int)src.CurrentSize;
+                pbarLoadingProgress.EditValue = (int)(src.CurrentSize / scale);
                 // The localized format receives the bytes downloaded so far and the total, both
                 // formatted as sizes.
                 lblRecordingName.Text = string.Format(Language.LanguageService.GetString(LanguageID.IDS_Downloading), Format.FormatSize(src.CurrentSize), Format.FormatSize(src.TotalSize));

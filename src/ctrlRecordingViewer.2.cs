@@ -113,11 +113,12 @@ namespace PELDEBEX.Client.Recording
                 this.m_progressBar.Visible = true;
                 this.m_lblProgress.Visible = true;
 
-                // Sizes are cast to int for the progress bar; values above int.MaxValue do not fit
-                // in this cast.
-                this.m_progressBar.Properties.Maximum = (int)args.TotalSize;
+                // Sizes past int.MaxValue are both divided by the same scale so they fit the
+                // progress bar's int range.
+                long scale = args.TotalSize / int.MaxValue + 1;
+                this.m_progressBar.Properties.Maximum = (int)(args.TotalSize / scale);
                 this.m_progressBar.Properties.Minimum = 0;
-                this.m_progressBar.EditValue = (int)args.CurrentSize;
+                this.m_progressBar.EditValue = (int)(args.CurrentSize / scale);
                 // Example text: "Downloading 3 MB of 10 MB...", with both sizes formatted by
                 // Format.FormatSize.
                 this.m_lblProgress.Text = string.Format("Downloading {0} of {1}...", Format.FormatSize(args.CurrentSize), Format.FormatSize(args.TotalSize));
