@@ -243,15 +243,18 @@ namespace PELDEBEX.Client.Recording
                 // Afterwards mediaPlayer is null, so no player action or event handler may run
                 // after CloseModule.
                 this.Focus();
-                this.Controls.Remove(mediaPlayer);
+                this.pnlNormal.Controls.Remove(mediaPlayer);
                 mediaPlayer.close();
-                mediaPlayer.Dispose();
-
-                mediaPlayer = null;
             }
             catch (Exception exp)
             {
                 Logger.Error(exp);
+            }
+            finally
+            {
+                mediaPlayer?.Dispose();
+
+                mediaPlayer = null;
             }
 
             return null;

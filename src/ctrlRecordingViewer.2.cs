@@ -162,14 +162,17 @@ namespace PELDEBEX.Client.Recording
                 // Focus is moved to this control before the player's window is removed from its
                 // parent.
                 this.Focus();
-                this.Controls.Remove(this.m_wmplayer);
+                this.m_pnlMediaPlayer.Controls.Remove(this.m_wmplayer);
                 this.m_wmplayer.close();
-                this.m_wmplayer.Dispose();
-                this.m_wmplayer = null;
             }
             catch (Exception ex)
             {
                 m_logger.Error(ex);
+            }
+            finally
+            {
+                this.m_wmplayer?.Dispose();
+                this.m_wmplayer = null;
             }
 
             return null;
