@@ -35,14 +35,14 @@ namespace PELDEBEX.Client.Recording
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CtrlRecordingViewer));
             this.mediaPlayer = new AxWMPLib.AxWindowsMediaPlayer();
-            this.lblRecordingName = new DevExpress.XtraEditors.LabelControl();
+            this.lblLoadingProgress = new DevExpress.XtraEditors.LabelControl();
             this.pbarLoadingProgress = new DevExpress.XtraEditors.ProgressBarControl();
             this.pnlMediaPlayerDownload = new DevExpress.XtraEditors.PanelControl();
             this.pnlNormal = new DevExpress.XtraEditors.PanelControl();
             this.lblctrlRecordingViewerName = new DevExpress.XtraEditors.LabelControl();
-            this.lblCurrLengthTitle = new DevExpress.XtraEditors.LabelControl();
+            this.lblTitle = new DevExpress.XtraEditors.LabelControl();
             this.lblctrlRecordingViewerTo = new DevExpress.XtraEditors.LabelControl();
-            this.lblRecordingFromTitle = new DevExpress.XtraEditors.LabelControl();
+            this.lblTo = new DevExpress.XtraEditors.LabelControl();
             this.lblctrlRecordingViewerDuration = new DevExpress.XtraEditors.LabelControl();
             this.lblctrlRecordingViewerFrom = new DevExpress.XtraEditors.LabelControl();
             this.lblDuration = new DevExpress.XtraEditors.LabelControl();
@@ -67,14 +67,14 @@ namespace PELDEBEX.Client.Recording
             this.mediaPlayer.Size = new System.Drawing.Size(747, 45);
             this.mediaPlayer.TabIndex = 0;
             // 
-            // lblRecordingName
+            // lblLoadingProgress
             // 
-            this.lblRecordingName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblRecordingName.Location = new System.Drawing.Point(40, 351);
-            this.lblRecordingName.Name = "lblRecordingName";
-            this.lblRecordingName.Size = new System.Drawing.Size(73, 13);
-            this.lblRecordingName.TabIndex = 4;
-            this.lblRecordingName.Text = "Downloading...";
+            this.lblLoadingProgress.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblLoadingProgress.Location = new System.Drawing.Point(40, 351);
+            this.lblLoadingProgress.Name = "lblLoadingProgress";
+            this.lblLoadingProgress.Size = new System.Drawing.Size(73, 13);
+            this.lblLoadingProgress.TabIndex = 4;
+            this.lblLoadingProgress.Text = "Downloading...";
             // 
             // pbarLoadingProgress
             // 
@@ -88,7 +88,7 @@ namespace PELDEBEX.Client.Recording
             // 
             this.pnlMediaPlayerDownload.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.pnlMediaPlayerDownload.Controls.Add(this.pbarLoadingProgress);
-            this.pnlMediaPlayerDownload.Controls.Add(this.lblRecordingName);
+            this.pnlMediaPlayerDownload.Controls.Add(this.lblLoadingProgress);
             this.pnlMediaPlayerDownload.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlMediaPlayerDownload.Location = new System.Drawing.Point(0, 0);
             this.pnlMediaPlayerDownload.Name = "pnlMediaPlayerDownload";
@@ -99,9 +99,9 @@ namespace PELDEBEX.Client.Recording
             // 
             this.pnlNormal.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.pnlNormal.Controls.Add(this.lblctrlRecordingViewerName);
-            this.pnlNormal.Controls.Add(this.lblCurrLengthTitle);
+            this.pnlNormal.Controls.Add(this.lblTitle);
             this.pnlNormal.Controls.Add(this.lblctrlRecordingViewerTo);
-            this.pnlNormal.Controls.Add(this.lblRecordingFromTitle);
+            this.pnlNormal.Controls.Add(this.lblTo);
             this.pnlNormal.Controls.Add(this.lblctrlRecordingViewerDuration);
             this.pnlNormal.Controls.Add(this.lblctrlRecordingViewerFrom);
             this.pnlNormal.Controls.Add(this.lblDuration);
@@ -123,15 +123,15 @@ namespace PELDEBEX.Client.Recording
             this.lblctrlRecordingViewerName.TabIndex = 37;
             this.lblctrlRecordingViewerName.Text = "Recording";
             // 
-            // lblCurrLengthTitle
+            // lblTitle
             // 
-            this.lblCurrLengthTitle.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.lblCurrLengthTitle.Appearance.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-            this.lblCurrLengthTitle.Location = new System.Drawing.Point(12, 9);
-            this.lblCurrLengthTitle.Name = "lblCurrLengthTitle";
-            this.lblCurrLengthTitle.Size = new System.Drawing.Size(46, 13);
-            this.lblCurrLengthTitle.TabIndex = 35;
-            this.lblCurrLengthTitle.Text = "Title:";
+            this.lblTitle.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblTitle.Appearance.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.lblTitle.Location = new System.Drawing.Point(12, 9);
+            this.lblTitle.Name = "lblTitle";
+            this.lblTitle.Size = new System.Drawing.Size(46, 13);
+            this.lblTitle.TabIndex = 35;
+            this.lblTitle.Text = "Title:";
             // 
             // lblctrlRecordingViewerTo
             // 
@@ -141,15 +141,15 @@ namespace PELDEBEX.Client.Recording
             this.lblctrlRecordingViewerTo.TabIndex = 34;
             this.lblctrlRecordingViewerTo.Text = "01/01/2000 00:00";
             // 
-            // lblRecordingFromTitle
+            // lblTo
             // 
-            this.lblRecordingFromTitle.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.lblRecordingFromTitle.Appearance.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-            this.lblRecordingFromTitle.Location = new System.Drawing.Point(250, 28);
-            this.lblRecordingFromTitle.Name = "lblRecordingFromTitle";
-            this.lblRecordingFromTitle.Size = new System.Drawing.Size(54, 13);
-            this.lblRecordingFromTitle.TabIndex = 33;
-            this.lblRecordingFromTitle.Text = "To:";
+            this.lblTo.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblTo.Appearance.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.lblTo.Location = new System.Drawing.Point(250, 28);
+            this.lblTo.Name = "lblTo";
+            this.lblTo.Size = new System.Drawing.Size(54, 13);
+            this.lblTo.TabIndex = 33;
+            this.lblTo.Text = "To:";
             // 
             // lblctrlRecordingViewerDuration
             // 
@@ -229,14 +229,14 @@ namespace PELDEBEX.Client.Recording
         #endregion
 
         private AxWMPLib.AxWindowsMediaPlayer mediaPlayer;
-        private DevExpress.XtraEditors.LabelControl lblRecordingName;
+        private DevExpress.XtraEditors.LabelControl lblLoadingProgress;
         private DevExpress.XtraEditors.ProgressBarControl pbarLoadingProgress;
         private DevExpress.XtraEditors.PanelControl pnlMediaPlayerDownload;
         private DevExpress.XtraEditors.PanelControl pnlNormal;
         private DevExpress.XtraEditors.LabelControl lblctrlRecordingViewerName;
-        private DevExpress.XtraEditors.LabelControl lblCurrLengthTitle;
+        private DevExpress.XtraEditors.LabelControl lblTitle;
         private DevExpress.XtraEditors.LabelControl lblctrlRecordingViewerTo;
-        private DevExpress.XtraEditors.LabelControl lblRecordingFromTitle;
+        private DevExpress.XtraEditors.LabelControl lblTo;
         private DevExpress.XtraEditors.LabelControl lblctrlRecordingViewerDuration;
         private DevExpress.XtraEditors.LabelControl lblctrlRecordingViewerFrom;
         private DevExpress.XtraEditors.LabelControl lblDuration;

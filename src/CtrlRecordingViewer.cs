@@ -58,7 +58,7 @@ namespace PELDEBEX.Client.Recording
             mediaPlayer.settings.autoStart = false;
 
             this.pbarLoadingProgress.Visible = false;
-            this.lblRecordingName.Visible = false;
+            this.lblLoadingProgress.Visible = false;
             this.pnlNormal.Visible = true;
             this.pnlMediaPlayerDownload.Visible = false;
         }
@@ -106,7 +106,7 @@ namespace PELDEBEX.Client.Recording
             // download panel showing.
             this.pnlMediaPlayerDownload.Visible = false;
             this.pbarLoadingProgress.Visible = false;
-            this.lblRecordingName.Visible = false;
+            this.lblLoadingProgress.Visible = false;
             this.pnlNormal.Visible = true;
 
             LoadRecordingEventArgs loadRecordingEventArgs = (LoadRecordingEventArgs)eargs;
@@ -171,7 +171,7 @@ namespace PELDEBEX.Client.Recording
                 this.pnlMediaPlayerDownload.Visible = true;
 
                 this.pbarLoadingProgress.Visible = true;
-                this.lblRecordingName.Visible = true;
+                this.lblLoadingProgress.Visible = true;
 
                 // Maximum is set before EditValue so the new value is measured against this
                 // download's range rather than the previous one. Sizes past int.MaxValue are both
@@ -182,7 +182,7 @@ namespace PELDEBEX.Client.Recording
                 pbarLoadingProgress.EditValue = (int)(src.CurrentSize / scale);
                 // The localized format receives the bytes downloaded so far and the total, both
                 // formatted as sizes.
-                lblRecordingName.Text = string.Format(Language.LanguageService.GetString(LanguageID.IDS_Downloading), Format.FormatSize(src.CurrentSize), Format.FormatSize(src.TotalSize));
+                lblLoadingProgress.Text = string.Format(Language.LanguageService.GetString(LanguageID.IDS_Downloading), Format.FormatSize(src.CurrentSize), Format.FormatSize(src.TotalSize));
             }
             catch (Exception exp)
             {
@@ -210,7 +210,7 @@ namespace PELDEBEX.Client.Recording
             this.pnlMediaPlayerDownload.Visible = false;
 
             this.pbarLoadingProgress.Visible = false;
-            this.lblRecordingName.Visible = false;
+            this.lblLoadingProgress.Visible = false;
 
             this.lblctrlRecordingViewerName.Text = null;
             this.lblctrlRecordingViewerFrom.Text = null;
@@ -328,9 +328,9 @@ namespace PELDEBEX.Client.Recording
         /// </summary>
         private void __doUpdateResourceLanguage()
         {
-            lblCurrLengthTitle.Text = Language.LanguageService.GetString(LanguageID.KEY_Title);
+            lblTitle.Text = Language.LanguageService.GetString(LanguageID.KEY_Title);
             lblFrom.Text = Language.LanguageService.GetString(LanguageID.KEY_From);
-            lblRecordingFromTitle.Text = Language.LanguageService.GetString(LanguageID.KEY_To);
+            lblTo.Text = Language.LanguageService.GetString(LanguageID.KEY_To);
             lblDuration.Text = Language.LanguageService.GetString(LanguageID.KEY_Duration);
             lblComment.Text = Language.LanguageService.GetString(LanguageID.KEY_Comment);
         }
@@ -345,12 +345,12 @@ namespace PELDEBEX.Client.Recording
         {
             // Each value label starts right after its title plus LabelSpace. For example, a title
             // at Left 12 that is 46 wide, with LabelSpace 6, puts the value at 64.
-            lblctrlRecordingViewerName.Left = lblCurrLengthTitle.Left + lblCurrLengthTitle.ClientSize.Width + LanguageService.LabelSpace;
+            lblctrlRecordingViewerName.Left = lblTitle.Left + lblTitle.ClientSize.Width + LanguageService.LabelSpace;
             Common.adjustToLeft(new Control[] { lblctrlRecordingViewerName });
 
             lblctrlRecordingViewerFrom.Left = lblFrom.Left + lblFrom.ClientSize.Width + LanguageService.LabelSpace;
 
-            lblctrlRecordingViewerTo.Left = lblRecordingFromTitle.Left + lblRecordingFromTitle.ClientSize.Width + LanguageService.LabelSpace;
+            lblctrlRecordingViewerTo.Left = lblTo.Left + lblTo.ClientSize.Width + LanguageService.LabelSpace;
 
             lblctrlRecordingViewerDuration.Left = lblDuration.Left + lblDuration.ClientSize.Width + LanguageService.LabelSpace;
             Common.adjustToLeft(new Control[] { lblctrlRecordingViewerFrom, lblctrlRecordingViewerTo, lblctrlRecordingViewerDuration });

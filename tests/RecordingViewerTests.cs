@@ -143,7 +143,7 @@ namespace PELDEBEX.Tests
             Assert.True(progress.Visible);
             Assert.Equal(3 << 20, progress.Value);
             Assert.Equal(10 << 20, progress.Maximum);
-            Assert.Equal("Downloading 3 MB of 10 MB...", Text("lblRecordingName"));
+            Assert.Equal("Downloading 3 MB of 10 MB...", Text("lblLoadingProgress"));
 
             string shown = MessageShownBy(() => Perform(ModuleActionList.LoadingRecording, new LoadingRecordingEventArgs { CurrentSize = 11 << 20, TotalSize = 10 << 20 }));
             Assert.Equal("Error: An error occurred while trying to load the recording.", shown);
@@ -199,8 +199,8 @@ namespace PELDEBEX.Tests
             {
                 LanguageService.ChangeLanguage("de");
 
-                Assert.Equal("Titel: Von: Bis: Dauer: Kommentar:", string.Join(" ", Text("lblCurrLengthTitle"), Text("lblFrom"), Text("lblRecordingFromTitle"), Text("lblDuration"), Text("lblComment")));
-                foreach (string[] pair in new[] { new[] { "lblCurrLengthTitle", "lblctrlRecordingViewerName" }, new[] { "lblFrom", "lblctrlRecordingViewerFrom" }, new[] { "lblRecordingFromTitle", "lblctrlRecordingViewerTo" }, new[] { "lblDuration", "lblctrlRecordingViewerDuration" } })
+                Assert.Equal("Titel: Von: Bis: Dauer: Kommentar:", string.Join(" ", Text("lblTitle"), Text("lblFrom"), Text("lblTo"), Text("lblDuration"), Text("lblComment")));
+                foreach (string[] pair in new[] { new[] { "lblTitle", "lblctrlRecordingViewerName" }, new[] { "lblFrom", "lblctrlRecordingViewerFrom" }, new[] { "lblTo", "lblctrlRecordingViewerTo" }, new[] { "lblDuration", "lblctrlRecordingViewerDuration" } })
                 {
                     Control title = Find<Control>(pair[0]);
                     Assert.Equal(title.Left + title.ClientSize.Width + LanguageService.LabelSpace, Find<Control>(pair[1]).Left);
@@ -210,7 +210,7 @@ namespace PELDEBEX.Tests
             {
                 LanguageService.ChangeLanguage("en");
             }
-            Assert.Equal("Title:", Text("lblCurrLengthTitle"));
+            Assert.Equal("Title:", Text("lblTitle"));
         }
 
         [Fact]
