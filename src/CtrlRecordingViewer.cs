@@ -188,7 +188,7 @@ namespace PELDEBEX.Client.Recording
             {
                 Logger.Error(LanguageID.IDS_Loading_Failure, exp);
 
-                PELDEBEXMessageBox.Show(LanguageService.GetString(LanguageID.IDS_AlertError, LanguageService.GetString(LanguageID.KEY_Load).ToLower()), LanguageService.GetString(LanguageID.IDS_NetMeetingError), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                PELDEBEXMessageBox.Show(LanguageService.GetString(LanguageID.IDS_AlertError, LanguageService.GetString(LanguageID.KEY_Load).ToLower()), LanguageService.GetString(LanguageID.IDS_Error), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             return null;
@@ -274,7 +274,7 @@ namespace PELDEBEX.Client.Recording
         private void mediaPlayer_MediaError(object sender, AxWMPLib._WMPOCXEvents_MediaErrorEvent e)
         {
             // Every media error shows a message naming the URL that failed to open.
-            PELDEBEXMessageBox.Show(this, string.Format(Language.LanguageService.GetString(LanguageID.MESSAGE_Open_Media_Falure), mediaPlayer.URL));
+            PELDEBEXMessageBox.Show(this, string.Format(Language.LanguageService.GetString(LanguageID.MESSAGE_Open_Media_Failure), mediaPlayer.URL));
         }
         #endregion
 

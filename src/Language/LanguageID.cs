@@ -15,7 +15,7 @@ namespace PELDEBEX.Client.Language
         public const string IDS_Loading_Failure = "IDS_Loading_Failure";
         public const string IDS_AlertError = "IDS_AlertError";
         // The older viewer's keys for the same caption and message.
-        public const string IDS_NetMeetingError = "Common.Dialog.12";
-        public const string MESSAGE_Open_Media_Falure = "Message.Recording.3";
+        public const string IDS_Error = "Common.Dialog.12";
+        public const string MESSAGE_Open_Media_Failure = "Message.Recording.3";
     }
 }
