@@ -96,11 +96,11 @@ namespace PELDEBEX.Client.Recording
         /// <summary>
         /// LoadRecording
         /// </summary>
+        /// <param name="key"></param>
         /// <param name="sender"></param>
-        /// <param name="sources"></param>
         /// <param name="eargs"></param>
         /// <returns></returns>
-        private EventArgs LoadRecording(string sender, object sources, EventArgs eargs)
+        private EventArgs LoadRecording(string key, object sender, EventArgs eargs)
         {
             // Return to the details panel, since earlier download progress may have left the
             // download panel showing.
@@ -140,11 +140,11 @@ namespace PELDEBEX.Client.Recording
         /// <summary>
         /// mediaPlayer_Play
         /// </summary>
+        /// <param name="key"></param>
         /// <param name="sender"></param>
-        /// <param name="sources"></param>
         /// <param name="eargs"></param>
         /// <returns></returns>
-        private EventArgs mediaPlayer_Play(string sender, object sources, EventArgs eargs)
+        private EventArgs mediaPlayer_Play(string key, object sender, EventArgs eargs)
         {
             mediaPlayer.Ctlcontrols.play();
             return null;
@@ -155,11 +155,11 @@ namespace PELDEBEX.Client.Recording
         /// <summary>
         /// mediaPlayer_LoadingRecording
         /// </summary>
+        /// <param name="key"></param>
         /// <param name="sender"></param>
-        /// <param name="sources"></param>
         /// <param name="eargs"></param>
         /// <returns></returns>
-        private EventArgs mediaPlayer_LoadingRecording(string sender, object sources, EventArgs eargs)
+        private EventArgs mediaPlayer_LoadingRecording(string key, object sender, EventArgs eargs)
         {
             LoadingRecordingEventArgs src = (LoadingRecordingEventArgs)eargs;
 
@@ -199,11 +199,11 @@ namespace PELDEBEX.Client.Recording
         /// <summary>
         /// mediaPlayer_LoadRecordingFailed
         /// </summary>
+        /// <param name="key"></param>
         /// <param name="sender"></param>
-        /// <param name="sources"></param>
         /// <param name="eargs"></param>
         /// <returns></returns>
-        private EventArgs mediaPlayer_LoadRecordingFailed(string sender, object sources, EventArgs eargs)
+        private EventArgs mediaPlayer_LoadRecordingFailed(string key, object sender, EventArgs eargs)
         {
             SimpleEditor.Html = null;
             this.pnlNormal.Visible = true;
@@ -231,11 +231,11 @@ namespace PELDEBEX.Client.Recording
         /// <summary>
         /// mediaPlayer_CloseModule
         /// </summary>
+        /// <param name="key"></param>
         /// <param name="sender"></param>
-        /// <param name="sources"></param>
         /// <param name="eargs"></param>
         /// <returns></returns>
-        private EventArgs mediaPlayer_CloseModule(string sender, object sources, EventArgs eargs)
+        private EventArgs mediaPlayer_CloseModule(string key, object sender, EventArgs eargs)
         {
             try
             {
