@@ -312,7 +312,7 @@ namespace PELDEBEX.Client.Recording
 
 
         /// <summary>
-        /// __doChangeLanguage _doChangeLanguage
+        /// __doChangeLanguage
         /// </summary>
         private void __doChangeLanguage()
         {
@@ -324,7 +324,7 @@ namespace PELDEBEX.Client.Recording
         }
 
         /// <summary>
-        /// doUpdateResourceLanguage
+        /// __doUpdateResourceLanguage
         /// </summary>
         private void __doUpdateResourceLanguage()
         {
